@@ -17,6 +17,7 @@ namespace GALREVAN.Dictionary.Business
             services.RegisterCacheComponents(configuration);
             // Scoped gives one instance per request scope.
             services.AddScoped<IFaQsService, FaQsService>();
+            services.AddScoped<IFaQsRepository, FaQsRepository>();
             return services;
         }
 
